@@ -1,26 +1,35 @@
 using System;
 using System.IO;
 using System.Linq;
-using Facebook.Unity;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
 // Game state is static, as in Unity: one test at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-/// <summary>Each test is a new run of the host with saved progress of its own, driven by host commands.</summary>
+/// <summary>Each test is a new run of the host, with saved progress of its own, driven by host commands.</summary>
 public abstract class GameTest : IDisposable
 {
 	static readonly string prefs = Path.Combine(Path.GetTempPath(), "BallHoleTests", "PlayerPrefs.txt");
+	/// <summary>The game's and the stand-ins' static fields as a new process has them, before anything ran.</summary>
+	static readonly (FieldInfo field, object value)[] fresh = new[] { typeof(GameControler), typeof(Engine) }
+		.SelectMany(t => t.Assembly.GetTypes())
+		.Where(t => !t.ContainsGenericParameters)
+		.SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+		.Where(f => !f.IsInitOnly && !f.IsLiteral)
+		.Select(f => (f, f.GetValue(null)))
+		.ToArray();
 	readonly TextWriter console = Console.Out;
 	readonly StringWriter output = new StringWriter();
 
 	protected GameTest()
 	{
 		Console.SetOut(output);
+		foreach (var (field, value) in fresh)
+			field.SetValue(null, value);
 		PlayerPrefs.path = prefs;
 		PlayerPrefs.DeleteAll();
-		FB.LogOut();
 		Program.Start(false);
 	}
 
