@@ -133,7 +133,6 @@ public class MainPageButtonsCall : MonoBehaviour
 								
        
 						} else if (MainPageButtons.SettingButtonsCount % 2 == 0) {	
-								IshopCallBack = true;
 								StartCoroutine (SoundMusicBack ());
 						}
 						MainPageButtons.Button_state = 0;
