@@ -13,11 +13,13 @@ namespace GooglePlayGames
 	{
 		public static PlayGamesPlatform Instance { get; } = new PlayGamesPlatform();
 
+		// The service keeps the boards and achievements; a run of the game signs in anew.
 		readonly Dictionary<string, long> boards = new Dictionary<string, long>();
 		readonly Dictionary<string, double> achievements = new Dictionary<string, double>();
+		static bool signedIn;
 
 		public ILocalUser localUser => this;
-		public bool authenticated { get; private set; }
+		public bool authenticated => signedIn;
 		public string userName => "Player";
 
 		public static PlayGamesPlatform Activate()
@@ -28,7 +30,7 @@ namespace GooglePlayGames
 
 		public void Authenticate(Action<bool> callback)
 		{
-			authenticated = true;
+			signedIn = true;
 			Debug.Log("play games signed in as " + userName);
 			callback(true);
 		}

@@ -22,33 +22,36 @@ public abstract class GameTest : IDisposable
 		.ToArray();
 	readonly TextWriter console = Console.Out;
 	readonly StringWriter output = new StringWriter();
+	int read;
 
 	protected GameTest()
 	{
 		Console.SetOut(output);
-		foreach (var (field, value) in fresh)
-			field.SetValue(null, value);
 		PlayerPrefs.path = prefs;
 		PlayerPrefs.DeleteAll();
-		Program.Start(false);
+		Restart();
 	}
 
 	public void Dispose() => Console.SetOut(console);
 
-	/// <summary>A restart of the host: the saved progress is read anew from its file.</summary>
+	/// <summary>A new run of the host: fresh statics, and the saved progress read anew from its file.</summary>
 	protected void Restart(bool debug = false)
 	{
+		foreach (var (field, value) in fresh)
+			field.SetValue(null, value);
 		PlayerPrefs.path = prefs;
 		Program.Start(debug);
+		Run();
 	}
 
-	/// <summary>Runs host commands and returns what they printed.</summary>
+	/// <summary>Runs host commands and returns what was printed since the last run.</summary>
 	protected string Run(params string[] commands)
 	{
-		int start = output.GetStringBuilder().Length;
 		foreach (string command in commands)
 			Program.Run(command);
-		return output.ToString().Substring(start);
+		string printed = output.ToString().Substring(read);
+		read += printed.Length;
+		return printed;
 	}
 
 	protected string OpenLevelPage() => Run("wait 3", "tap Play OnMouseUp", "wait 1");
@@ -64,11 +67,12 @@ public abstract class GameTest : IDisposable
 	protected void StartPlay() => Run("wait 6", "tap MessageBox Msg_Box_Click", "wait 2");
 
 	/// <summary>Level 7 fails when its ball falls in with one coin of three.</summary>
-	protected void FailLevelSeven()
+	protected string FailLevelSeven()
 	{
-		OpenLevel(7);
+		string opened = OpenLevel(7);
 		StartPlay();
 		Run("ball Coin", "ball Ball", "wait 8");
+		return opened;
 	}
 
 	protected static GameObject Find(string name) => Engine.Objects.First(o => o.name == name);

@@ -116,13 +116,13 @@ public class LevelTests : GameTest
 	}
 
 	[Fact]
-	public void HomeAndMoreAppsOnTheCompletePopup()
+	public void MoreAppsAndHomeWithAnInterstitialOnTheCompletePopup()
 	{
 		OpenLevel(2);
 		StartPlay();
 		Run("ball Ball", "wait 8");
 		Assert.Contains("url https://play.google.com/store/apps/developer?id=Sample%20Studio&hl=en", Run("tap MoreApps MoreApps_click", "wait 2"));
-		Assert.Contains("scene MainPage", Run("tap Home_Button Home_Click", "wait 2"));
+		Assert.Matches("admob interstitial shows\n(.|\n)*scene MainPage", Run("tap Home_Button Home_Click", "wait 2"));
 	}
 
 	[Fact]
