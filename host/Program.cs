@@ -1,6 +1,7 @@
 // The example host: plays Unity's part for the game's scripts. It starts the game at "MainPage" and
 // reads a command a line from standard input until its end or the game quits.
 using System;
+using System.Globalization;
 using System.Linq;
 using UnityEngine;
 
@@ -38,7 +39,7 @@ public static class Program
 			Engine.Frame(FrameTime);
 			break;
 		case "wait":
-			for (int i = (int)Math.Round(float.Parse(rest) / FrameTime); i > 0 && !Engine.HasQuit; i--)
+			for (int i = (int)Math.Round(float.Parse(rest, CultureInfo.InvariantCulture) / FrameTime); i > 0 && !Engine.HasQuit; i--)
 				Engine.Frame(FrameTime);
 			break;
 		case "ball":

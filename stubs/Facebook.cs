@@ -62,6 +62,7 @@ namespace Facebook.Unity
 		public static void Init(InitDelegate onInitComplete, HideUnityDelegate onHideUnity)
 		{
 			IsInitialized = true;
+			Debug.Log("facebook initialized");
 			onInitComplete();
 		}
 
