@@ -120,7 +120,7 @@ namespace UnityEngine
 			}
 		}
 
-		public static void DontDestroyOnLoad(Object target) => ((target as Component)?.gameObject ?? (GameObject)target).kept = true;
+		public static void DontDestroyOnLoad(Object target) => ((GameObject)target).kept = true;
 	}
 
 	public class GameObject : Object
@@ -398,15 +398,9 @@ namespace UnityEngine
 
 	public struct Color
 	{
-		readonly string name;
-
-		Color(string name) => this.name = name;
-
-		public static Color red => new Color("red");
-		public static Color yellow => new Color("yellow");
-		public static Color green => new Color("green");
-
-		public override string ToString() => name;
+		public static Color red => new Color();
+		public static Color yellow => new Color();
+		public static Color green => new Color();
 	}
 
 	public enum KeyCode
