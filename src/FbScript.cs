@@ -34,15 +34,16 @@ public class FbScript : MonoBehaviour {
 	void Awake()
 	{
 		//***** This cause to run Facebook Only Once ********
-		if (FbInstance)
+		if (FbInstance) {
 			DestroyImmediate (gameObject);
-		else {
+			return;
+		} else {
 			DontDestroyOnLoad (gameObject);
 			FbInstance = this;
 		}
 
-		// This runs on every Awake, including copies being destroyed. On a first start,
-		// ActivateApp waits for InitCallback.
+		// This runs on the kept instance's Awake only. On a first start, ActivateApp waits for
+		// InitCallback.
 		if(!FB.IsInitialized) {
 			FB.Init(InitCallback, OnHideUnity);
 		} else {
@@ -50,7 +51,7 @@ public class FbScript : MonoBehaviour {
 		}
 
 
-		// Pending requests and earned flags are cleared whenever an instance wakes.
+		// Pending requests and earned flags are cleared when the kept instance wakes.
 		fbLogin=false;
 		fbShare=false;
 		fbInvite=false;

@@ -122,12 +122,12 @@ public class GameControler : MonoBehaviour {
 	
 				if (sec > 9) {
 			
-						Stimer = "0" + minute + ":" + sec;
+						Stimer = minute + ":" + sec;
 					} 
 				
 				else {
 			
-						Stimer = "0" + minute + ":0" + sec;
+						Stimer = minute + ":0" + sec;
 					}
 		
 		

@@ -27,10 +27,10 @@ public class HUDFPS : MonoBehaviour {
 	
 	void Update()
 	{
-		timeleft -= Time.deltaTime;
-		// Adds timeScale/deltaTime per frame. The reading is scaled by timeScale, so it shows 0
-		// while paused (timeScale 0).
-		accum += Time.timeScale/Time.deltaTime;
+		timeleft -= Time.unscaledDeltaTime;
+		// Adds timeScale/unscaledDeltaTime per frame. The reading is scaled by timeScale, so it
+		// shows 0 while paused (timeScale 0).
+		accum += Time.timeScale/Time.unscaledDeltaTime;
 		++frames;
 		
 		// Interval ended - update GUI text and start new interval

@@ -107,9 +107,9 @@ public class LevelComplete_Box : MonoBehaviour
     /// </summary>
     public void LevelComplete_TextGet() {
 
-        // The upper bound of Random.Range is exclusive for ints, so this gives 1 to 3; case 4 and
-        // default are never reached.
-        LevelTextNo = UnityEngine.Random.Range(1, 4);
+        // The upper bound of Random.Range is exclusive for ints, so this gives 1 to 4; default is
+        // never reached.
+        LevelTextNo = UnityEngine.Random.Range(1, 5);
         switch (LevelTextNo)
         {
             case 1:

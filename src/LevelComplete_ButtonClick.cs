@@ -29,6 +29,7 @@ public class LevelComplete_ButtonClick : MonoBehaviour
             // issendBack starts the outro in LevelComplete_Box; state picks where it goes after.
             issendBack = true;
            state = 1;
+            LevelComplete_Box.islevelcompletebuttonclickon = false;
 
             GameControler.IslevelCompleteSoundOn = false;
             AdMobManager._AdMobInstance.showInterstitial(); 
@@ -47,6 +48,7 @@ public class LevelComplete_ButtonClick : MonoBehaviour
         {
             issendBack = true;
             state = 2;
+            LevelComplete_Box.islevelcompletebuttonclickon = false;
             GameControler.IslevelCompleteSoundOn = false;
             // After the level-76 check loads the congratulations scene, the interstitial is still
             // requested and issendBack stays set.
@@ -66,6 +68,7 @@ public class LevelComplete_ButtonClick : MonoBehaviour
         {
             issendBack = true;
             state = 3;
+            LevelComplete_Box.islevelcompletebuttonclickon = false;
             GameControler.IslevelCompleteSoundOn = false;
             AdMobManager._AdMobInstance.showInterstitial();
         }

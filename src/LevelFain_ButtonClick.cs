@@ -28,6 +28,7 @@ public class LevelFain_ButtonClick : MonoBehaviour {
 			// LevelFail_BoxScripts.FailMywait reads this to choose the scene: 1 home, 2 replay, 3
 			// level page.
 			FbuttonClickNo = 1;
+			LevelFail_BoxScripts.IsLevelfailClickOn = false;
 			GameControler.IsLevelFailSoundOn = false;
 			AdMobManager._AdMobInstance.showInterstitial();
 		}																				//---- end here ----//
@@ -41,6 +42,7 @@ public class LevelFain_ButtonClick : MonoBehaviour {
 		{
 			IsFailSendBack = true;
 			FbuttonClickNo = 2;
+			LevelFail_BoxScripts.IsLevelfailClickOn = false;
 			GameControler.IsLevelFailSoundOn = false;
 			
 			// Counts replays in PlayerPrefs, so the count carries over between sessions; the ad
@@ -60,6 +62,7 @@ public class LevelFain_ButtonClick : MonoBehaviour {
 		{
 			IsFailSendBack = true;
 			FbuttonClickNo = 3;
+			LevelFail_BoxScripts.IsLevelfailClickOn = false;
 			GameControler.IsLevelFailSoundOn = false;
 			AdMobManager._AdMobInstance.showInterstitial();
 		}

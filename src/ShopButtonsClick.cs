@@ -19,10 +19,9 @@ public class ShopButtonsClick : MonoBehaviour
 		{
 				if (ShopScript.isShopclickOn) {
 
-						// This pack has no balance limit and adds 100 coins on every tap while the
-						// shop is open.
-						UnityAds._UnityAdInstance.UnityRewardedAds ();
-						PlayerPrefs.SetInt ("TotalGameCoin", PlayerPrefs.GetInt ("TotalGameCoin") + 100);	
+						// This pack has no balance limit and adds 100 coins on every finished ad while
+						// the shop is open.
+						UnityAds._UnityAdInstance.UnityRewardedAds (100);
 						print ("Get coin here 100");
 
 						
@@ -38,8 +37,7 @@ public class ShopButtonsClick : MonoBehaviour
 						// This pack is offered only at a balance of 1000 or less. For example,
 						// 1000 becomes 1300, but 1001 is refused.
 						if (PlayerPrefs.GetInt ("TotalGameCoin") <= 1000) {
-								UnityAds._UnityAdInstance.UnityRewardedAds ();
-								PlayerPrefs.SetInt ("TotalGameCoin", PlayerPrefs.GetInt ("TotalGameCoin") + 300);			
+								UnityAds._UnityAdInstance.UnityRewardedAds (300);			
 						}
 
 						
@@ -50,8 +48,7 @@ public class ShopButtonsClick : MonoBehaviour
 		{
 				if (ShopScript.isShopclickOn) {
 						if (PlayerPrefs.GetInt ("TotalGameCoin") <= 1000) {
-								UnityAds._UnityAdInstance.UnityRewardedAds ();
-								PlayerPrefs.SetInt ("TotalGameCoin", PlayerPrefs.GetInt ("TotalGameCoin") + 600);
+								UnityAds._UnityAdInstance.UnityRewardedAds (600);
 								
 						}
 						
@@ -62,8 +59,7 @@ public class ShopButtonsClick : MonoBehaviour
 		{
 				if (ShopScript.isShopclickOn) {
 						if (PlayerPrefs.GetInt ("TotalGameCoin") <= 1000) {
-								UnityAds._UnityAdInstance.UnityRewardedAds ();
-								PlayerPrefs.SetInt ("TotalGameCoin", PlayerPrefs.GetInt ("TotalGameCoin") + 1000);
+								UnityAds._UnityAdInstance.UnityRewardedAds (1000);
 						
 						}
 						
@@ -75,8 +71,7 @@ public class ShopButtonsClick : MonoBehaviour
 				if (ShopScript.isShopclickOn) {
 						// The 3000 pack is given only at a balance of 200 or less.
 						if (PlayerPrefs.GetInt ("TotalGameCoin") <= 200) {
-								UnityAds._UnityAdInstance.UnityRewardedAds ();
-								PlayerPrefs.SetInt ("TotalGameCoin", PlayerPrefs.GetInt ("TotalGameCoin") + 3000);
+								UnityAds._UnityAdInstance.UnityRewardedAds (3000);
 						
 						}
 						

@@ -19,6 +19,8 @@ public class UnityAds : MonoBehaviour {
 
 	public string RewardPrefName;
 	public int NoOfRewardCoins;
+	// The coins of the shop pack that asked for the ad shown, paid with the reward.
+	int packCoins;
 
 	public string androidGameId = "YOUR_ANDROID_GAME_ID";
 	public string iosGameId = "YOUR_IOS_GAME_ID";
@@ -77,7 +79,7 @@ public class UnityAds : MonoBehaviour {
 	}
 	
 	
-	public void UnityRewardedAds() {
+	public void UnityRewardedAds(int coins = 0) {
 
 
 		if (!Advertisement.IsReady ("rewardedVideo")) {
@@ -86,6 +88,7 @@ public class UnityAds : MonoBehaviour {
 		}
 		
 		// Coins are granted only from this callback, never when the call is made.
+		packCoins = coins;
 		var options = new ShowOptions { resultCallback = HandleShowResult };
 		Advertisement.Show("rewardedVideo", options);
 		
@@ -100,7 +103,7 @@ public class UnityAds : MonoBehaviour {
 							// A missing key reads as 0. With 40 stored and NoOfRewardCoins of 25,
 							// the new total is 65.
 							int totalGameCoins = PlayerPrefs.GetInt(RewardPrefName);
-							totalGameCoins = totalGameCoins + NoOfRewardCoins;
+							totalGameCoins = totalGameCoins + NoOfRewardCoins + packCoins;
 							PlayerPrefs.SetInt(RewardPrefName,totalGameCoins);
 						
 				Debug.Log ("Video completed. User rewarded  credits.");

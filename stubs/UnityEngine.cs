@@ -48,6 +48,7 @@ namespace UnityEngine
 		public static void Frame(float seconds)
 		{
 			frameCount++;
+			Time.unscaledDeltaTime = seconds;
 			Time.deltaTime = seconds * Time.timeScale;
 			Time.clock += Time.deltaTime;
 			StartAll();
@@ -415,7 +416,7 @@ namespace UnityEngine
 
 	public static class Time
 	{
-		public static float deltaTime;
+		public static float deltaTime, unscaledDeltaTime;
 		public static float timeScale = 1;
 		/// <summary>Scaled time since the start, which WaitForSeconds counts.</summary>
 		internal static double clock;

@@ -1,4 +1,5 @@
 using UnityEngine;
+using UnityEngine.Advertisements;
 using Xunit;
 
 public class ShopTests : GameTest
@@ -13,6 +14,9 @@ public class ShopTests : GameTest
 		Assert.Contains("unity ad rewardedVideo played: Finished", Run("tap Sbutton_2 ShopButtoneTwoClick"));
 		Assert.Equal(300 + 25, Coins);
 		Assert.Equal(": 325", Text("TotalCoin"));
+		Advertisement.nextResult = ShowResult.Skipped;
+		Run("tap Sbutton_1 ShopButtoneOneClick");
+		Assert.Equal(325, Coins);
 		Assert.Contains("scene MainPage", Run("tap ShopExit ShopExitBack", "wait 1"));
 	}
 
