@@ -174,7 +174,7 @@ public class FbScript : MonoBehaviour {
 
 
 
-	void AuthCallback(ILoginResult IR)
+	void AuthCallback(ILoginResult result)
 	{
 		if(FB.IsLoggedIn)
 		{

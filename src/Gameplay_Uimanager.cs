@@ -91,10 +91,10 @@ public class Gameplay_Uimanager : MonoBehaviour {
 			TimerShow_Box.transform.GetChild(2).gameObject.SetActive(true);
 		}
 
-		// Both coroutines run side by side. MyLTP slides the HUD in during the first second, while
-		// mywait waits that second before counting down.
-		StartCoroutine (MyLTP());
-		StartCoroutine (mywait());
+		// Both coroutines run side by side. HudShow slides the HUD in during the first second, while
+		// CountdownShow waits that second before counting down.
+		StartCoroutine (HudShow());
+		StartCoroutine (CountdownShow());
 	}
 	
 	// Update is called once per frame
@@ -360,7 +360,7 @@ public class Gameplay_Uimanager : MonoBehaviour {
 	}
 
 	IEnumerator MessageBoxShow(){
-		// 5.9 s roughly matches the countdown length in mywait: 1 + 3 × (0.7 + 0.1) + 0.8 = 4.2 s.
+		// 5.9 s roughly matches the countdown length in CountdownShow: 1 + 3 × (0.7 + 0.1) + 0.8 = 4.2 s.
 		// The box therefore appears about 1.7 s after gravity turns on.
 		yield return new WaitForSeconds(5.9f);
 		iTween.ScaleTo (MessageBox, iTween.Hash ("scale", new Vector3 (1f, 1f, 1f), "time", 1f, "easetype", iTween.EaseType.easeOutBounce));
@@ -399,7 +399,7 @@ public class Gameplay_Uimanager : MonoBehaviour {
 			SceneManager.LoadScene (GameControler.LevelNumber.ToString ());
 		}
 	}
-	IEnumerator MyLTP(){
+	IEnumerator HudShow(){
 		// The timer box moves only vertically, keeping its current x. The level box and pause
 		// buttons move only horizontally, keeping their y.
 		iTween.MoveTo (TimerShow_Box, iTween.Hash ("position", new Vector3 (TimerShow_Box.transform.position.x, 0.833f, 0f), "time", 0.6f, "easetype", iTween.EaseType.easeOutBack));
@@ -408,7 +408,7 @@ public class Gameplay_Uimanager : MonoBehaviour {
 		iTween.MoveTo (Pause_Buttons, iTween.Hash ("position", new Vector3 (1.4f, Pause_Buttons.transform.position.y, 0f), "time", 0.6f, "easetype", iTween.EaseType.easeOutBack));
 	}
 
-	IEnumerator mywait(){
+	IEnumerator CountdownShow(){
 		yield return new WaitForSeconds(1f);
 		iTween.ScaleTo (Starthree, iTween.Hash ("scale", new Vector3 (1, 1, 1), "time", 0.7f, "easetype", iTween.EaseType.linear));
 		yield return new WaitForSeconds(.7f);

@@ -86,7 +86,7 @@ public class LevelComplete_Box : MonoBehaviour
                 // The total comes straight from storage with a default of 0; this class never
                 // writes it.
                 TotalScoreShow.text = ": " + PlayerPrefs.GetInt("TotalScore").ToString();
-                StartCoroutine(xyz());
+                StartCoroutine(CompleteBoxShow());
 
             }
 
@@ -96,7 +96,7 @@ public class LevelComplete_Box : MonoBehaviour
             {
                 isCalloneTime1 = true;
 
-                StartCoroutine(mywait());
+                StartCoroutine(CompleteBoxBack());
 
             }
         }
@@ -149,7 +149,7 @@ public class LevelComplete_Box : MonoBehaviour
     /// Intro sequence. The waits are tuned to each tween's length, so changing a "time" without its
     /// wait makes steps overlap or pause.
     /// </summary>
-    IEnumerator xyz()
+    IEnumerator CompleteBoxShow()
     {
         yield return new WaitForSeconds(0.6f);
         // The panels snap to zero first so each pop-in starts from nothing, whatever scale they
@@ -166,7 +166,7 @@ public class LevelComplete_Box : MonoBehaviour
         iTween.ScaleTo(Watchvidilog, iTween.Hash("scale", new Vector3(1, 1, 1), "time", 0.4f, "easetype", iTween.EaseType.easeOutBounce));
         yield return new WaitForSeconds(0.7f);
 
-        // The side panels slide to x 0.75 and -0.75 in world space, keeping their own y; mywait
+        // The side panels slide to x 0.75 and -0.75 in world space, keeping their own y; CompleteBoxBack
         // slides them back to x 0.
         iTween.MoveTo(ShopDilog, iTween.Hash("position", new Vector3(0.75f, ShopDilog.transform.position.y, 0), "time", 0.6f, "easetype", iTween.EaseType.easeOutElastic));
         iTween.MoveTo(Watchvidilog, iTween.Hash("position", new Vector3(-0.75f, Watchvidilog.transform.position.y, 0), "time", 0.6f, "easetype", iTween.EaseType.easeOutElastic));
@@ -304,7 +304,7 @@ public class LevelComplete_Box : MonoBehaviour
     /// Outro: hides everything, waits for the tweens to finish, then leaves the scene according to
     /// state.
     /// </summary>
-    IEnumerator mywait()
+    IEnumerator CompleteBoxBack()
     {
         yield return new WaitForSeconds(0.1f);
         iTween.MoveTo(ShopDilog, iTween.Hash("position", new Vector3(0, ShopDilog.transform.position.y, 0), "time", 1f, "easetype", iTween.EaseType.easeOutElastic));

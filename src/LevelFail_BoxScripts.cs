@@ -27,7 +27,7 @@ public class LevelFail_BoxScripts : MonoBehaviour {
 	public static bool _isLevelFail;
 	/// <summary>
 	/// Buttons on the fail panel ignore clicks until this is true, which only happens at the very
-	/// end of FailXyz.
+	/// end of FailBoxShow.
 	/// </summary>
 	public static bool IsLevelfailClickOn;
 	/// <summary>
@@ -85,14 +85,14 @@ public class LevelFail_BoxScripts : MonoBehaviour {
 					PlayerPrefs.SetInt ("BestScore"+LevelButtonsClick.CurrentLevel,BestScore);
 				}
 				//------ end here --------//
-				StartCoroutine(FailXyz());
+				StartCoroutine(FailBoxShow());
 			}
 			// The hide sequence only starts after a fail-panel button has set IsFailSendBack, and
 			// it can run only once per scene load.
 			if(LevelFain_ButtonClick.IsFailSendBack && !isCallFail_oneTime1)
 			{
 				isCallFail_oneTime1 = true;
-				StartCoroutine(FailMywait());
+				StartCoroutine(FailBoxBack());
 			}
 		}// end of ": _isLevelFail" condition here //
 	
@@ -140,7 +140,7 @@ public class LevelFail_BoxScripts : MonoBehaviour {
 		}
 	} 		//------- end here ----///
 	// script working for FainDilog_Box scaling //
-	IEnumerator FailXyz()
+	IEnumerator FailBoxShow()
 	{
 		yield return new WaitForSeconds(0.6f);
 		// Collapsing to zero first makes the bounce always start from nothing, whatever scale the
@@ -195,10 +195,10 @@ public class LevelFail_BoxScripts : MonoBehaviour {
 		
 	}
 	////---- send back box animustion here   -----/////
-	IEnumerator FailMywait()
+	IEnumerator FailBoxBack()
 	{
 		yield return new WaitForSeconds(0.1f);
-		// Moves the side dialogs back to x = 0, the same spot FailMywait later scales them down
+		// Moves the side dialogs back to x = 0, the same spot FailBoxBack later scales them down
 		// at.
 		iTween.MoveTo(FshopDilog, iTween.Hash( "position",new Vector3(0,FshopDilog.transform.position.y,0),"time",1f,"easetype" ,iTween.EaseType.easeOutElastic) );
 		iTween.MoveTo(FWatchDilog, iTween.Hash( "position",new Vector3(0,FWatchDilog.transform.position.y,0),"time",1f,"easetype" ,iTween.EaseType.easeOutElastic) );

@@ -25,7 +25,7 @@ public class LevelFain_ButtonClick : MonoBehaviour {
 		if(LevelFail_BoxScripts.IsLevelfailClickOn)
 		{
 			IsFailSendBack = true;
-			// LevelFail_BoxScripts.FailMywait reads this to choose the scene: 1 home, 2 replay, 3
+			// LevelFail_BoxScripts.FailBoxBack reads this to choose the scene: 1 home, 2 replay, 3
 			// level page.
 			FbuttonClickNo = 1;
 			LevelFail_BoxScripts.IsLevelfailClickOn = false;
