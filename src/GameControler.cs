@@ -61,7 +61,7 @@ public class GameControler : MonoBehaviour {
 		LevelCompleteDilogBox = false;
 		IsPauseGame = false;
 		NumberOfBallGive ();
-		LevelShow.text = "" + LevelNumber.ToString ();
+		LevelShow.text = LevelNumber.ToString ();
 	}
 	
 	void Update () {
@@ -147,7 +147,7 @@ public class GameControler : MonoBehaviour {
 		
 			}
 
-		S_TimerShow.text = "" + Stimer.ToString ();
+		S_TimerShow.text = Stimer;
 
 	}
 	public void GetTimeShow(){
@@ -188,7 +188,7 @@ public class GameControler : MonoBehaviour {
 		
 			}
 
-		TimerShow.text = "" + timer2.ToString ();
+		TimerShow.text = timer2;
 
 					
 	

@@ -38,8 +38,7 @@ public class HUDFPS : MonoBehaviour {
 		{
 			// display two fractional digits (f2 format)
 			float fps = accum/frames;
-			string format = System.String.Format("{0:F2} FPS",fps);
-			fpstest.text = format.ToString();
+			fpstest.text = System.String.Format("{0:F2} FPS",fps);
 			
 			// Thresholds: below 10 fps shows red, 10 up to 30 shows yellow, and 30 or more shows
 			// green.

@@ -48,16 +48,11 @@ public class UnityAds : MonoBehaviour {
 		// Initialize the Ads service:
 		
 
-		string gameId = null;
-
 		// The Android ID is used on every platform.
-		gameId = androidGameId;
-
-
 		// The isInitialized guard keeps Initialize to once per app run.
 		if (Advertisement.isSupported && !Advertisement.isInitialized) {
 
-			Advertisement.Initialize(gameId, testMode);
+			Advertisement.Initialize(androidGameId, testMode);
 
 		}
 		

@@ -79,7 +79,7 @@ public class _GoogleService : MonoBehaviour {
 	//Incremental Achievement
 	public static void IncrementalAchievement(int steps, string AchievementID)
 	{
-		((GooglePlayGames.PlayGamesPlatform)GooglePlayGames.PlayGamesPlatform.Instance).IncrementAchievement (AchievementID, steps, (bool success) => {
+		GooglePlayGames.PlayGamesPlatform.Instance.IncrementAchievement (AchievementID, steps, (bool success) => {
 
 			//set text for debug
 			if (success)
@@ -98,7 +98,7 @@ public class _GoogleService : MonoBehaviour {
 	//Show Leader Board
 	public static void ShowLeaderBoard(string LeaderBoardID)
 	{
-		((GooglePlayGames.PlayGamesPlatform)GooglePlayGames.PlayGamesPlatform.Instance).ShowLeaderboardUI (LeaderBoardID);
+		GooglePlayGames.PlayGamesPlatform.Instance.ShowLeaderboardUI (LeaderBoardID);
 
 	}
 
